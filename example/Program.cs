@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 
-// Plays the engine's part: starts ads, builds the scene's objects, then presses the buttons named on the command line.
+// Plays the engine's part: starts ads, builds the scene, then presses the buttons named.
 public static class Program
 {
     public static void Main(string[] buttons)

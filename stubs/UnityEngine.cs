@@ -54,15 +54,16 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene { public string name; public int buildIndex; }
+    public struct Scene { public string name; public int buildIndex, handle; }
 
     public static class SceneManager
     {
         static Scene activeScene;
+        static int loads;
 
         public static Scene GetActiveScene() { return activeScene; }
-        public static void LoadScene(string sceneName) { activeScene = new Scene { name = sceneName, buildIndex = -1 }; }
-        public static void LoadScene(int sceneBuildIndex) { activeScene = new Scene { name = "", buildIndex = sceneBuildIndex }; }
+        public static void LoadScene(string sceneName) { activeScene = new Scene { name = sceneName, buildIndex = -1, handle = ++loads }; }
+        public static void LoadScene(int sceneBuildIndex) { activeScene = new Scene { name = "", buildIndex = sceneBuildIndex, handle = ++loads }; }
 
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {

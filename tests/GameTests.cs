@@ -3,7 +3,6 @@ using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// One class, since PlayerPrefs and the game's statics are shared.
 public class GameTests
 {
     public GameTests()
@@ -20,7 +19,6 @@ public class GameTests
     [Fact]
     public void FreeCoinGivesCoinsUnlessAdsAreRemoved()
     {
-        PlayerPrefs.SetInt("NoAds", 0);
         int coins = Pref("Tcoins") + 200;
         Button("FreeCoin").FreeCashMenu();
         Assert.Equal(coins, Pref("Tcoins"));
@@ -78,8 +76,10 @@ public class GameTests
         for (int level = 1; level < 40; level++)
         {
             LevelControl.levelno = level;
+            int handle = SceneManager.GetActiveScene().handle;
             panel.next();
             Assert.Equal(level + 1, LevelControl.levelno);
+            Assert.NotEqual(handle, SceneManager.GetActiveScene().handle);
             Assert.Equal("level", SceneManager.GetActiveScene().name);
         }
         panel.next();
