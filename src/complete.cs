@@ -12,7 +12,7 @@ public class complete : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// Every numbered branch does the same thing; levels 1 to 40 advance by one and reload the
+	/// Every numbered branch does the same thing; levels 1 to 39 advance by one and reload the
 	/// current scene.
 	/// </summary>
 	public void next()
